@@ -1,0 +1,70 @@
+using System.Runtime.InteropServices.WindowsRuntime;
+using Windows.Graphics.Imaging;
+using Windows.Storage.BulkAccess;
+using Windows.Storage.FileProperties;
+using Windows.Storage.Search;
+using Windows.Media.Capture;
+using Windows.Foundation.Metadata;
+
+namespace PhotoViewer.Exif
+{
+    internal static class MetadataPaths
+    {
+        /// <summary>
+        /// These are query paths for the imaging metadata reader; the number in braces is the tag
+        /// id as a uint.
+        /// </summary>
+        public const string Width = "/app1/ifd/exif/subifd:{uint=40962}";
+        public const string Height = "/app1/ifd/exif/subifd:{uint=40963}";
+    }
+
+    public enum ColorRepresentation
+    {
+        Uncalibrated = 0,
+        sRGB = 1
+    }
+
+    /// <summary>
+    /// Casting an unlisted code to this enum gives an unnamed value rather than an error.
+    /// </summary>
+    public enum ExposureMode
+    {
+        Unknown = 0,
+        Manual = 1,
+        NormalProgram = 2,
+        AperturePriority = 3,
+        ShutterPriority = 4,
+        LowSpeedMode = 5,
+        HighSpeedMode = 6,
+        PortraitMode = 7,
+        LandscapeMode = 8
+    }
+
+    public enum FlashMode
+    {
+        FlashFired = 0,
+        FlashDidNotFire = 1,
+    }
+
+    //Short representation of enumeration
+    //http://msdn.microsoft.com/en-us/library/zxe9az5t.aspx
+    //More complete representation
+    //http://www.awaresystems.be/imaging/tiff/tifftags/exififd/lightsource.html
+    public enum LightSource
+    {
+        Unknown = 0,
+        Daylight = 1,
+        Fluorescent = 2,
+        Tungsten = 3,
+        /// <summary>
+        /// Flash is 10 written in hex; codes 4 to 9 and 11 to 16 have no member.
+        /// </summary>
+        Flash = 0xA,
+        StandardLightA = 17,
+        StandardLightB = 18,
+        StandardLightC = 19,
+        D55 = 20,
+        D65 = 21,
+        D75 = 22
+    }
+}

@@ -1,0 +1,50 @@
+using PhotoViewer.Exif;
+using Windows.ApplicationModel.Core;
+using Windows.Storage;
+using Windows.Storage.FileProperties;
+using Windows.Storage.Search;
+using Windows.UI.Core;
+using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Media.Imaging;
+using Windows.Storage.BulkAccess;
+using Windows.UI.Xaml;
+using PhotoViewer;
+
+using System;
+using Windows.UI.Xaml.Input;
+
+namespace PhotoViewerMetro
+{
+    public sealed partial class MainPage : Page
+    {
+        public MainPage()
+        {
+            this.InitializeComponent();
+        }
+
+        protected override void OnNavigatedTo(Windows.UI.Xaml.Navigation.NavigationEventArgs e)
+        {
+            PopulatePicturesGrid();
+        }
+
+        /// <summary>
+        /// OriginalSource is the innermost element hit, so only a tap on a thumbnail Image loads
+        /// metadata. Taps on gaps or other parts of the grid do nothing.
+        /// </summary>
+        private async void itemGridView_Tapped(object sender, TappedRoutedEventArgs e)
+        {
+            var obj = e.OriginalSource as Image;
+            if (obj != null)
+            {
+                // The template's DataContext is the grid item; any item that is not a
+                // FileInformation is ignored.
+                var info = obj.DataContext as FileInformation;
+                if (info != null)
+                {
+                    var meta = await ExifMetadata.Create(info);
+                    metadataPanel.DataContext = meta;
+                }
+            }
+        }
+    }
+}
