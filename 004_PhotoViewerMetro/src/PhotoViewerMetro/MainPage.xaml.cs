@@ -28,6 +28,17 @@ namespace PhotoViewerMetro
         }
 
         /// <summary>
+        /// Shows the JPEG files of the Pictures library, each with its thumbnail, in the grid.
+        /// </summary>
+        private void PopulatePicturesGrid()
+        {
+            QueryOptions options = new QueryOptions(CommonFileQuery.OrderByDate, new string[] { ".jpg", ".jpeg" });
+            StorageFileQueryResult query = KnownFolders.PicturesLibrary.CreateFileQueryWithOptions(options);
+            FileInformationFactory factory = new FileInformationFactory(query, ThumbnailMode.PicturesView);
+            itemsViewSource.Source = factory.GetVirtualizedFilesVector();
+        }
+
+        /// <summary>
         /// OriginalSource is the innermost element hit, so only a tap on a thumbnail Image loads
         /// metadata. Taps on gaps or other parts of the grid do nothing.
         /// </summary>

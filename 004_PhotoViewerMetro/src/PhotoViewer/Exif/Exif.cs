@@ -16,6 +16,13 @@ namespace PhotoViewer.Exif
         /// </summary>
         public const string Width = "/app1/ifd/exif/subifd:{uint=40962}";
         public const string Height = "/app1/ifd/exif/subifd:{uint=40963}";
+        public const string ColorSpace = "/app1/ifd/exif/subifd:{uint=40961}";
+        public const string ExposureTime = "/app1/ifd/exif/subifd:{uint=33434}";
+        public const string FNumber = "/app1/ifd/exif/subifd:{uint=33437}";
+        public const string ExposureProgram = "/app1/ifd/exif/subifd:{uint=34850}";
+        public const string LightSource = "/app1/ifd/exif/subifd:{uint=37384}";
+        public const string Flash = "/app1/ifd/exif/subifd:{uint=37385}";
+        public const string FocalLength = "/app1/ifd/exif/subifd:{uint=37386}";
     }
 
     public enum ColorRepresentation
