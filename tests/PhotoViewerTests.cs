@@ -52,6 +52,9 @@ namespace Tests
             Assert.Equal(ExposureMode.AperturePriority, metadata.ExposureMode);
             Assert.Null(metadata.FocalLength);
             Assert.Null(metadata.Width);
+
+            values[MetadataPaths.Flash] = (ushort)0x10;
+            Assert.Equal(FlashMode.FlashDidNotFire, ExifMetadata.FromValues(values).FlashMode);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace PhotoViewer.Exif
 
     public enum ColorRepresentation
     {
-        Uncalibrated = 0,
+        Uncalibrated = 65535,
         sRGB = 1
     }
 
@@ -49,8 +49,8 @@ namespace PhotoViewer.Exif
 
     public enum FlashMode
     {
-        FlashFired = 0,
-        FlashDidNotFire = 1,
+        FlashFired = 1,
+        FlashDidNotFire = 0,
     }
 
     //Short representation of enumeration

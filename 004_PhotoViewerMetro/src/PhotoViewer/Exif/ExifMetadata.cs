@@ -62,7 +62,7 @@ namespace PhotoViewer.Exif
             }
             if (values.TryGetValue(MetadataPaths.ColorSpace, out value))
             {
-                metadata.ColorRepresentation = Convert.ToInt32(value) == 1 ? Exif.ColorRepresentation.sRGB : Exif.ColorRepresentation.Uncalibrated;
+                metadata.ColorRepresentation = (Exif.ColorRepresentation)Convert.ToInt32(value);
             }
             if (values.TryGetValue(MetadataPaths.ExposureTime, out value))
             {
@@ -87,7 +87,7 @@ namespace PhotoViewer.Exif
             if (values.TryGetValue(MetadataPaths.Flash, out value))
             {
                 // Bit 0 of the Flash tag tells whether the flash fired.
-                metadata.FlashMode = (Convert.ToInt32(value) & 1) != 0 ? Exif.FlashMode.FlashFired : Exif.FlashMode.FlashDidNotFire;
+                metadata.FlashMode = (Exif.FlashMode)(Convert.ToInt32(value) & 1);
             }
             return metadata;
         }
