@@ -44,16 +44,15 @@ namespace PhotoViewerMetro
         /// </summary>
         private async void itemGridView_Tapped(object sender, TappedRoutedEventArgs e)
         {
-            var obj = e.OriginalSource as Image;
-            if (obj != null)
+            var image = e.OriginalSource as Image;
+            if (image != null)
             {
                 // The template's DataContext is the grid item; any item that is not a
                 // FileInformation is ignored.
-                var info = obj.DataContext as FileInformation;
+                var info = image.DataContext as FileInformation;
                 if (info != null)
                 {
-                    var meta = await ExifMetadata.Create(info);
-                    metadataPanel.DataContext = meta;
+                    metadataPanel.DataContext = await ExifMetadata.Create(info);
                 }
             }
         }
