@@ -62,7 +62,7 @@ namespace PhotoViewer.Exif
             }
             if (values.TryGetValue(MetadataPaths.ColorSpace, out value))
             {
-                metadata.ColorRepresentation = (Exif.ColorRepresentation)Convert.ToInt32(value);
+                metadata.ColorRepresentation = (ColorRepresentation)Convert.ToInt32(value);
             }
             if (values.TryGetValue(MetadataPaths.ExposureTime, out value))
             {
@@ -78,16 +78,16 @@ namespace PhotoViewer.Exif
             }
             if (values.TryGetValue(MetadataPaths.ExposureProgram, out value))
             {
-                metadata.ExposureMode = (Exif.ExposureMode)Convert.ToInt32(value);
+                metadata.ExposureMode = (ExposureMode)Convert.ToInt32(value);
             }
             if (values.TryGetValue(MetadataPaths.LightSource, out value))
             {
-                metadata.LightSource = (Exif.LightSource)Convert.ToInt32(value);
+                metadata.LightSource = (LightSource)Convert.ToInt32(value);
             }
             if (values.TryGetValue(MetadataPaths.Flash, out value))
             {
                 // Bit 0 of the Flash tag tells whether the flash fired.
-                metadata.FlashMode = (Exif.FlashMode)(Convert.ToInt32(value) & 1);
+                metadata.FlashMode = (FlashMode)(Convert.ToInt32(value) & 1);
             }
             return metadata;
         }
