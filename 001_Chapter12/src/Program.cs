@@ -36,10 +36,10 @@ namespace Chapter12
 
             // Groups come out in the order each first letter first appears in the list, not
             // alphabetically. An empty LastName throws IndexOutOfRangeException here.
-            var q = from contact in contacts
-                    group contact by contact.LastName[0];
+            var groups = from contact in contacts
+                         group contact by contact.LastName[0];
 
-            foreach (var group in q)
+            foreach (var group in groups)
             {
                 Console.WriteLine("Names starting with {0}",
                 group.Key);
