@@ -64,9 +64,9 @@ namespace PhotoViewer.Exif
         Fluorescent = 2,
         Tungsten = 3,
         /// <summary>
-        /// Flash is 10 written in hex; codes 4 to 9 and 11 to 16 have no member.
+        /// Codes 4 to 9 and 11 to 16 have no member.
         /// </summary>
-        Flash = 0xA,
+        Flash = 10,
         StandardLightA = 17,
         StandardLightB = 18,
         StandardLightC = 19,
